@@ -9,18 +9,13 @@ namespace DallaTo.Modules.SnowFall.Tests
         private static readonly string[] Boxes = { "txtFlakeCount", "txtMinSize", "txtMaxSize", "txtMinSpeed", "txtMaxSpeed", "cboSidePosition", "txtShowAfter", "txtDelay", "txtSpeed" };
         private static readonly string[] Checks = { "chkIsActive", "chkShadow", "chkPopupActive" };
 
-        private static Dictionary<string, string> Form(int moduleId)
-        {
-            return Site.Fields(Site.Get(Site.SettingsPath(moduleId)));
-        }
-
         [Fact]
         public void FormShowsTheDefaultsThenWhatUpdateSaved()
         {
             int moduleId = Site.NewModuleId();
-            var form = Form(moduleId);
+            var form = Site.Form(moduleId);
             Assert.Equal(new[] { "100", "3", "10", "3", "10", "left", "1000", "3000", "3000" }, Boxes.Select(id => form["Settings$" + id]));
-            Assert.DoesNotContain(form.Keys, name => Checks.Any(id => name == "Settings$" + id));
+            Assert.All(Checks, id => Assert.False(form.ContainsKey("Settings$" + id)));
 
             var saved = new Dictionary<string, string>
             {
@@ -30,7 +25,7 @@ namespace DallaTo.Modules.SnowFall.Tests
                 ["urlImage$txtUrl"] = "/banner.png", ["ctlURL$txtUrl"] = "http://localhost/",
             };
             Site.Update(moduleId, saved);
-            form = Form(moduleId);
+            form = Site.Form(moduleId);
             foreach (var field in saved)
                 Assert.Equal(field.Value, form["Settings$" + field.Key]);
         }
@@ -42,7 +37,7 @@ namespace DallaTo.Modules.SnowFall.Tests
             string answer = Site.Update(moduleId, new Dictionary<string, string> { ["txtFlakeCount"] = "abc", ["txtDelay"] = "5" });
 
             Assert.Contains("The flake count must be a whole number.", answer);
-            var form = Form(moduleId);
+            var form = Site.Form(moduleId);
             Assert.Equal("100", form["Settings$txtFlakeCount"]);
             Assert.Equal("3000", form["Settings$txtDelay"]);
         }

@@ -29,6 +29,12 @@ namespace DallaTo.Modules.SnowFall.Tests
             return "Default.aspx?ctl=Module&ModuleId=" + moduleId;
         }
 
+        /// <summary>Module moduleId's settings form, as Fields reads it.</summary>
+        public static Dictionary<string, string> Form(int moduleId)
+        {
+            return Fields(Get(SettingsPath(moduleId)));
+        }
+
         /// <summary>The values that the page's form would post: hidden fields, text boxes, checked boxes, the button and selected options.</summary>
         public static Dictionary<string, string> Fields(string html)
         {
@@ -48,7 +54,7 @@ namespace DallaTo.Modules.SnowFall.Tests
         /// <summary>Opens module moduleId's settings form, changes the given controls (null unchecks a box) and clicks Update; gives the page that answers.</summary>
         public static string Update(int moduleId, Dictionary<string, string> changes)
         {
-            var fields = Fields(Get(SettingsPath(moduleId)));
+            var fields = Form(moduleId);
             foreach (var change in changes)
             {
                 if (change.Value == null) fields.Remove("Settings$" + change.Key);
