@@ -48,11 +48,11 @@ namespace DallaTo.Modules.SnowFall
                     string codeUrl = UrlUtils.PopUpUrl(strURL, lnkSettings, this.PortalSettings, false, false);
                     lnkSettings.NavigateUrl = codeUrl;
                     lnkSettings.Visible = IsEditable;
-
-                    // Runs only on first load; after a postback no scripts are re-registered.
-                    ShowSnowFall();
-                    ShowPopupBanner();
                 }
+
+                // Startup scripts are not kept across a postback, so they are registered on every load.
+                ShowSnowFall();
+                ShowPopupBanner();
             }
             catch (Exception exc)
             {
@@ -116,9 +116,8 @@ namespace DallaTo.Modules.SnowFall
                     Page.ClientScript.RegisterStartupScript(GetType(), clientScriptKey, JSHelper.GetIncludeScript(scriptsPath + "/jquery.raptorize.1.0.js"));
                 }
 
-                // This key is fixed rather than per module, so with two banner modules on one page
-                // only the first one's settings are emitted.
-                clientScriptKey = "DallaTo.SnowFall.Raptorize";
+                // The key carries ModuleId, so each banner module on one page emits its own call.
+                clientScriptKey = "DallaTo.SnowFall.Raptorize_" + ModuleId;
                 if (!Page.ClientScript.IsStartupScriptRegistered(clientScriptKey))
                 {
                     Page.ClientScript.RegisterStartupScript(GetType(), clientScriptKey, JSHelper.GetScript(scripts.ToString()));

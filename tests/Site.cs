@@ -60,7 +60,13 @@ namespace DallaTo.Modules.SnowFall.Tests
                 if (change.Value == null) fields.Remove("Settings$" + change.Key);
                 else fields["Settings$" + change.Key] = change.Value;
             }
-            var response = Client.PostAsync(SettingsPath(moduleId), new FormUrlEncodedContent(fields)).Result;
+            return Post(SettingsPath(moduleId), fields);
+        }
+
+        /// <summary>Posts the fields back to path, as a click on the page does; gives the page that answers.</summary>
+        public static string Post(string path, Dictionary<string, string> fields)
+        {
+            var response = Client.PostAsync(path, new FormUrlEncodedContent(fields)).Result;
             return response.Content.ReadAsStringAsync().Result;
         }
 

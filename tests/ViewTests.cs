@@ -21,6 +21,7 @@ namespace DallaTo.Modules.SnowFall.Tests
             int call = page.IndexOf("jQuery(document).snowfall({round: true, shadow: true, flakeCount:42, minSize: 2, maxSize: 9, minSpeed: 1, maxSpeed: 5});");
             Assert.True(jquery >= 0 && plugin > jquery && call > plugin, page);
             Assert.DoesNotContain("lnkSettings", page);
+            Assert.Contains("jQuery(document).snowfall({round: true, shadow: true, flakeCount:42,", Site.Post("Default.aspx?ModuleId=" + moduleId, Site.Fields(page)));
 
             string editorsPage = Site.Get("Default.aspx?edit=true&ModuleId=" + moduleId);
             Assert.Contains("href=\"/Default.aspx?ctl=Module&amp;ModuleId=" + moduleId + "\">Settings</a>", editorsPage);
@@ -44,6 +45,9 @@ namespace DallaTo.Modules.SnowFall.Tests
             Assert.Contains("src=\"/DesktopModules/SnowFall/js/jquery.raptorize.1.0.js\"", page);
             Assert.Contains("jQuery('#DallaToPopupBanner_" + moduleId + "').raptorize({enterOn:'timer',side:'right',delayTime:500,animationDelay:2000,animationSpeed:700,"
                 + "imageSrc:'http://localhost/banner.png',redirect:'/LinkClick.aspx?link=5&tabid=1&mid=" + moduleId + "',tabModuleID:'" + moduleId + "'});", page);
+            string postedBack = Site.Post("Default.aspx?ModuleId=" + moduleId, Site.Fields(page));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(postedBack, "id=\"DallaToPopupBanner_" + moduleId + "\""));
+            Assert.Contains("jQuery('#DallaToPopupBanner_" + moduleId + "').raptorize(", postedBack);
 
             Site.Update(moduleId, new Dictionary<string, string> { ["chkPopupActive"] = null });
             Assert.DoesNotContain("raptorize", Site.Get("Default.aspx?ModuleId=" + moduleId));
