@@ -14,11 +14,12 @@ namespace DallaTo.Modules.SnowFall
         {
             return ToBoolean(value, false);
         }
-                /// <summary>
-                /// Catches every exception, so null-like, malformed and out-of-range input all fall
-                /// back to defaultValue alike.
-                /// </summary>
-                public static bool ToBoolean(object value, bool defaultValue)
+
+        /// <summary>
+        /// Catches every exception, so null-like, malformed and out-of-range input all fall
+        /// back to defaultValue alike.
+        /// </summary>
+        public static bool ToBoolean(object value, bool defaultValue)
         {
             try
             {
@@ -56,7 +57,9 @@ namespace DallaTo.Modules.SnowFall
         public static decimal ToDecimal(object value)
         {
             return ToDecimal(value, 0);
-        }                public static decimal ToDecimal(object value, decimal defaultValue)
+        }
+
+        public static decimal ToDecimal(object value, decimal defaultValue)
         {
             try
             {
@@ -73,7 +76,9 @@ namespace DallaTo.Modules.SnowFall
         public static double ToDouble(object value)
         {
             return ToDouble(value, 0);
-        }                public static double ToDouble(object value, double defaultValue)
+        }
+
+        public static double ToDouble(object value, double defaultValue)
         {
             try
             {
@@ -94,7 +99,9 @@ namespace DallaTo.Modules.SnowFall
         public static int ToInt32(object value)
         {
             return ToInt32(value, 0);
-        }                public static int ToInt32(object value, int defaultValue)
+        }
+
+        public static int ToInt32(object value, int defaultValue)
         {
             try
             {

@@ -14,7 +14,9 @@ namespace DallaTo.Modules.SnowFall
         public static string GetIncludeScript(string filePath)
         {
             return string.Format("<script type=\"text/javascript\" src=\"{0}\"></script>", filePath);
-        }                public static string GetScript(string script)
+        }
+
+        public static string GetScript(string script)
         {
             return "<script type=\"text/javascript\">" + script + "</script>";
         }

@@ -128,7 +128,9 @@ namespace DallaTo.Modules.SnowFall
             {
                 Exceptions.ProcessModuleLoadException(this, exc);
             }
-        }                protected override void OnLoad(EventArgs e)
+        }
+
+        protected override void OnLoad(EventArgs e)
         {
             // The base load runs first, then the image filter is applied once on first render.
             base.OnLoad(e);
@@ -138,7 +140,9 @@ namespace DallaTo.Modules.SnowFall
                 // Restricts the image picker to common raster image extensions.
                 urlImage.FileFilter = "jpg,jpeg,jpe,gif,bmp,png";
             }
-        }        /// <summary>Update the settings values.</summary>
+        }
+
+        /// <summary>Update the settings values.</summary>
         /// <summary>
         /// Every setting is written on each save, so each key exists afterwards and the view's
         /// defaults no longer apply.

@@ -36,7 +36,9 @@ namespace DallaTo.Modules.SnowFall
             // jQuery must be requested during Init so the framework includes it before the startup
             // scripts below run.
             jQuery.RequestRegistration();
-        }                protected void Page_Load(object sender, EventArgs e)
+        }
+
+        protected void Page_Load(object sender, EventArgs e)
         {
             try
             {
