@@ -142,10 +142,9 @@ namespace DallaTo.Modules.SnowFall
             }
         }
 
-        /// <summary>Update the settings values.</summary>
         /// <summary>
-        /// Every setting is written on each save, so each key exists afterwards and the view's
-        /// defaults no longer apply.
+        /// Updates the settings values. Every setting is written on each save, so each key exists
+        /// afterwards and the view's defaults no longer apply.
         /// </summary>
         public override void UpdateSettings()
         {
