@@ -47,8 +47,7 @@ namespace DallaTo.Modules.SnowFall
                     // The settings link is built on every first load but shown only to users who
                     // can edit the module.
                     string strURL = Globals.NavigateURL("Module", "ModuleId=" + ModuleId.ToString());
-                    string codeUrl = UrlUtils.PopUpUrl(strURL, lnkSettings, this.PortalSettings, false, false);
-                    lnkSettings.NavigateUrl = codeUrl;
+                    lnkSettings.NavigateUrl = UrlUtils.PopUpUrl(strURL, lnkSettings, this.PortalSettings, false, false);
                     lnkSettings.Visible = IsEditable;
                 }
 
@@ -106,11 +105,9 @@ namespace DallaTo.Modules.SnowFall
                 // the banner to.
                 lblMessage.Text += string.Format("<div id=\"DallaToPopupBanner_{0}\" style=\"display:none;\"></div>", ModuleId);
 
-                string clientScriptKey = "";
                 string scriptsPath = ControlPath + "js";
 
-
-                clientScriptKey = "DallaTo.SnowFall.jQuery.Raptorize";
+                string clientScriptKey = "DallaTo.SnowFall.jQuery.Raptorize";
                 // The plugin include is registered before the call that uses it, since startup
                 // scripts are emitted in registration order.
                 if (!Page.ClientScript.IsStartupScriptRegistered(clientScriptKey))
@@ -152,11 +149,10 @@ namespace DallaTo.Modules.SnowFall
 
             if (IsActive)
             {
-                string clientScriptKey = "";
                 string scriptsPath = ControlPath + "js";
 
                 // Include first, then the call, so snowfall exists when the ready handler runs.
-                clientScriptKey = "DallaTo.SnowFall.jQuery.SnowFall";
+                string clientScriptKey = "DallaTo.SnowFall.jQuery.SnowFall";
                 if (!Page.ClientScript.IsStartupScriptRegistered(clientScriptKey))
                 {
                     Page.ClientScript.RegisterStartupScript(GetType(), clientScriptKey, JSHelper.GetIncludeScript(scriptsPath + "/snowfall.min.jquery.js"));
@@ -170,7 +166,6 @@ namespace DallaTo.Modules.SnowFall
                     Page.ClientScript.RegisterStartupScript(GetType(), clientScriptKey, JSHelper.GetScript(scripts.ToString()));
                 }
             }
-
         }
     }
 }
