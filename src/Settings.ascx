@@ -9,16 +9,16 @@
             <asp:CompareValidator ID="valFlakeCount" runat="server" ControlToValidate="txtFlakeCount" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The flake count must be a whole number." /></td></tr>
     <tr><td><dnn:Label ID="plMinSize" runat="server" Text="Min size" /></td>
         <td><asp:TextBox ID="txtMinSize" runat="server" />
-            <asp:CompareValidator ID="CompareValidator1" runat="server" ControlToValidate="txtMinSize" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The min size must be a whole number." /></td></tr>
+            <asp:CompareValidator ID="valMinSize" runat="server" ControlToValidate="txtMinSize" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The min size must be a whole number." /></td></tr>
     <tr><td><dnn:Label ID="plMaxSize" runat="server" Text="Max size" /></td>
         <td><asp:TextBox ID="txtMaxSize" runat="server" />
-            <asp:CompareValidator ID="CompareValidator2" runat="server" ControlToValidate="txtMaxSize" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The max size must be a whole number." /></td></tr>
+            <asp:CompareValidator ID="valMaxSize" runat="server" ControlToValidate="txtMaxSize" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The max size must be a whole number." /></td></tr>
     <tr><td><dnn:Label ID="plMinSpeed" runat="server" Text="Min speed" /></td>
         <td><asp:TextBox ID="txtMinSpeed" runat="server" />
-            <asp:CompareValidator ID="CompareValidator3" runat="server" ControlToValidate="txtMinSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The min speed must be a whole number." /></td></tr>
+            <asp:CompareValidator ID="valMinSpeed" runat="server" ControlToValidate="txtMinSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The min speed must be a whole number." /></td></tr>
     <tr><td><dnn:Label ID="plMaxSpeed" runat="server" Text="Max speed" /></td>
         <td><asp:TextBox ID="txtMaxSpeed" runat="server" />
-            <asp:CompareValidator ID="CompareValidator4" runat="server" ControlToValidate="txtMaxSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The max speed must be a whole number." /></td></tr>
+            <asp:CompareValidator ID="valMaxSpeed" runat="server" ControlToValidate="txtMaxSpeed" Operator="DataTypeCheck" Type="Integer" ErrorMessage="The max speed must be a whole number." /></td></tr>
     <tr><td><dnn:Label ID="plShadow" runat="server" Text="Shadow" /></td>
         <td><asp:CheckBox ID="chkShadow" runat="server" /></td></tr>
     <tr><td><dnn:Label ID="plIsPopupActive" runat="server" Text="Pop-up banner active" /></td>

@@ -6,10 +6,10 @@ namespace DallaTo.Modules.SnowFall
         protected global::System.Web.UI.WebControls.CheckBox chkIsActive;
         protected global::System.Web.UI.WebControls.CheckBox chkPopupActive;
         protected global::System.Web.UI.WebControls.CheckBox chkShadow;
-        protected global::System.Web.UI.WebControls.CompareValidator CompareValidator1;
-        protected global::System.Web.UI.WebControls.CompareValidator CompareValidator2;
-        protected global::System.Web.UI.WebControls.CompareValidator CompareValidator3;
-        protected global::System.Web.UI.WebControls.CompareValidator CompareValidator4;
+        protected global::System.Web.UI.WebControls.CompareValidator valMinSize;
+        protected global::System.Web.UI.WebControls.CompareValidator valMaxSize;
+        protected global::System.Web.UI.WebControls.CompareValidator valMinSpeed;
+        protected global::System.Web.UI.WebControls.CompareValidator valMaxSpeed;
         protected global::DotNetNuke.UI.UserControls.UrlControl ctlURL;
         protected global::DotNetNuke.UI.UserControls.LabelControl plDelay;
         protected global::DotNetNuke.UI.UserControls.LabelControl plFlakeCount;
